@@ -1,5 +1,6 @@
 // Each job of ../shared/JOBS.md through DriverProperty, as the host calls it, then the rules they rest on.
 using System;
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using BradeVel.BaseClasses.EditDriver;
@@ -27,12 +28,17 @@ public class DriverPropertyTests
 		spin.Controls.OfType<TextBox>().Single().Text = text;
 	}
 
-	private IDriverControl Load(string group, params string[] keysAndValues)
+	private static void Fill(Dictionary<string, string> values, params string[] keysAndValues)
 	{
 		for (int i = 0; i < keysAndValues.Length; i += 2)
 		{
-			store.Values[keysAndValues[i]] = keysAndValues[i + 1];
+			values[keysAndValues[i]] = keysAndValues[i + 1];
 		}
+	}
+
+	private IDriverControl Load(string group, params string[] keysAndValues)
+	{
+		Fill(store.Values, keysAndValues);
 		IDriverControl panel = driver.NewGUI(1, group);
 		panel.DoDataExchange(false);
 		return panel;
@@ -177,10 +183,7 @@ public class DriverPropertyTests
 	[Fact]
 	public void DefaultButtonsRestoreTheHostsDefaults()
 	{
-		store.Defaults["[sio],speed"] = "0192";
-		store.Defaults["[sio],maximumid"] = "31";
-		store.Defaults["[node],model"] = "0";
-		store.Defaults["[node],destinationid"] = "1";
+		Fill(store.Defaults, "[sio],speed", "0192", "[sio],maximumid", "31", "[node],model", "0", "[node],destinationid", "1");
 		IDriverControl port = Load("guiportsio", "[sio],speed", "0096", "[sio],maximumid", "5");
 		IDriverControl machine = Load("guimachinesio", "[node],model", "2", "[node],destinationid", "7");
 
@@ -209,10 +212,7 @@ public class DriverPropertyTests
 	[Fact]
 	public void SummariesListTheTitledKeysAsShown()
 	{
-		store.Values["[node],model"] = "1";
-		store.Values["[node],destinationid"] = "5";
-		store.Values["[sio],sourceid"] = "3";
-		store.Values["[sio],maximumid"] = "20";
+		Fill(store.Values, "[node],model", "1", "[node],destinationid", "5", "[sio],sourceid", "3", "[sio],maximumid", "20");
 		Assert.Equal(new[] { "PLC series: MicroLogix1000", "Destination ID: 5" }, Lines(driver.GetPropertySummary(1, "[node,summary]")));
 		Assert.Equal(new[] { "Source ID: 3", "Maximum ID: 20" }, Lines(driver.GetPropertySummary(1, "[sio,summary]")));
 		Assert.Null(driver.GetPropertySummary(1, "[device,summary]"));
