@@ -318,15 +318,15 @@ namespace BradeVel.Drivers.ROCDH485
 
 			UInt32	destinationid;
 			// Reads Text rather than Value, so typed digits not yet committed to Value are
-			// included; Parse throws if the text is not an unsigned integer.
-			destinationid = UInt32.Parse(udDestinationID.Text);
+			// included; text that is not an unsigned integer counts as out of range.
+			bool parsed = UInt32.TryParse(udDestinationID.Text, out destinationid);
 
 			// ここでdestinationIDのチェックを行います
 			if (bSave) {        //保存の時
 
 				// Only on save: an ID outside 0 to 31 falls back to the last accepted value before
 				// it is written out.
-				if (destinationid < 0 || 31 < destinationid) {                      //DestinationIDが範囲外だったら
+				if (!parsed || destinationid < 0 || 31 < destinationid) {                      //DestinationIDが範囲外だったら
 					udDestinationID.Text = decDestinationIDOldVal.ToString();  //(テキストボックスの)表示を前の値に戻す
 					udDestinationID.Value = decDestinationIDOldVal;            //Valueを前の値に戻す
 				}

@@ -175,9 +175,12 @@ public class DriverPropertyTests
 
 		machine.udDestinationID.Value = 12;
 		machine.DoDataExchange(true);
-		Type(machine.udDestinationID, "32");
-		machine.DoDataExchange(true);
-		Assert.Equal("12", store.Values["[node],destinationid"]);
+		foreach (string typed in new[] { "32", "", "x" })
+		{
+			Type(machine.udDestinationID, typed);
+			machine.DoDataExchange(true);
+			Assert.Equal("12", store.Values["[node],destinationid"]);
+		}
 	}
 
 	[Fact]
