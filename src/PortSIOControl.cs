@@ -243,28 +243,28 @@ namespace BradeVel.Drivers.ROCDH485
 				var numeric = (System.Windows.Forms.NumericUpDown)this.ControlGet("udTimeout");
 				// Loading always reads the stored value. Saving writes it only when it is within 1
 				// to 127, otherwise the stored value is left as it was.
-				if ((!bSave) || (numeric.Value >= (decimal)1 && numeric.Value <= (decimal)127))
+				if ((!bSave) || (numeric.Value >= 1 && numeric.Value <= 127))
 				{
 					DDX_Text(bSave, "udTimeout", string.Format("[sio],{0}", "timeout"));
 				}
 			}
 			{
 				var numeric = (System.Windows.Forms.NumericUpDown)this.ControlGet("udRetry");
-				if ((!bSave) || (numeric.Value >= (decimal)0 && numeric.Value <= (decimal)255))
+				if ((!bSave) || (numeric.Value >= 0 && numeric.Value <= 255))
 				{
 					DDX_Text(bSave, "udRetry", string.Format("[sio],{0}", "retry"));
 				}
 			}
 			{
 				var numeric = (System.Windows.Forms.NumericUpDown)this.ControlGet("udTxWait");
-				if ((!bSave) || (numeric.Value >= (decimal)0 && numeric.Value <= (decimal)255))
+				if ((!bSave) || (numeric.Value >= 0 && numeric.Value <= 255))
 				{
 					DDX_Text(bSave, "udTxWait", string.Format("[sio],{0}", "txwait"));
 				}
 			}
 			{
 				var numeric = (System.Windows.Forms.NumericUpDown)this.ControlGet("udSourceID");
-				if ((!bSave) || (numeric.Value >= (decimal)0 && numeric.Value <= (decimal)31))
+				if ((!bSave) || (numeric.Value >= 0 && numeric.Value <= 31))
 				{
 					// The control is passed directly, since this field is declared by this class.
 					DDX_Text(bSave, numeric, string.Format("[sio],{0}", "sourceid"));
@@ -274,12 +274,12 @@ namespace BradeVel.Drivers.ROCDH485
 				// This is exchanged after the source node. On load, a lower highest node number
 				// then clamps a source node that was read in above it.
 				var numeric = (System.Windows.Forms.NumericUpDown)this.ControlGet("udMaximumID");
-				if ((!bSave) || (numeric.Value >= (decimal)0 && numeric.Value <= (decimal)31))
+				if ((!bSave) || (numeric.Value >= 0 && numeric.Value <= 31))
 				{
 					DDX_Text(bSave, numeric, string.Format("[sio],{0}", "maximumid"));
 				}
 			}
-			return (uint)0;
+			return 0;
 		}
 		private void udMaximumID_ValueChanged(System.Object sender, System.EventArgs e)
 		{
