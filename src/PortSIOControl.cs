@@ -42,11 +42,10 @@ namespace BradeVel.Drivers.ROCDH485
 			this.ControlShow("lbStation", false);
 			this.ControlShow("udStation", false);
 			{
-				var rsbutton = (System.Windows.Forms.Button)this.ControlGet("bnDefault");
+				var defaultButton = (System.Windows.Forms.Button)this.ControlGet("bnDefault");
 				// Pins the default button to the panel's bottom-right corner, using the size
 				// loaded from resources.
-				var rptNewLoc = new System.Drawing.Point(this.Size.Width - rsbutton.Size.Width, this.Size.Height - rsbutton.Size.Height);
-				rsbutton.Location = rptNewLoc;
+				defaultButton.Location = new System.Drawing.Point(this.Size.Width - defaultButton.Size.Width, this.Size.Height - defaultButton.Size.Height);
 			}
 			// Registers display titles for the two keys this panel adds, taken from the localized
 			// label text.
@@ -292,8 +291,7 @@ namespace BradeVel.Drivers.ROCDH485
 		/// </summary>
 		public override bool CheckSpin(object sender)
 		{
-			bool ret;
-			ret = base.CheckSpin(sender);
+			bool ret = base.CheckSpin(sender);
 			if (sender == udMaximumID)
 			{
 				SyncMaxID();
